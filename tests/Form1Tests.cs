@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -15,16 +16,36 @@ public class Form1Tests
         return (T)form.Controls.Find(name, true).Single();
     }
 
-    private static Form1 Calculate(string covering, string elapsed, string wc, string distance)
+    private static Form1 Calculate(string covering, string elapsed, string wc, string distance, bool leaking = false)
     {
         var form = new Form1();
         form.Show();
+        Find<CheckBox>(form, "chkLeaking").Checked = leaking;
         Find<TextBox>(form, "txtCovering").Text = covering;
         Find<TextBox>(form, "txtElapsed").Text = elapsed;
         Find<TextBox>(form, "txtWC").Text = wc;
         Find<TextBox>(form, "txtDistance").Text = distance;
-        Find<Button>(form, "btnCalculate").PerformClick();
+        Assert.Null(ClickReadingBox(Find<Button>(form, "btnCalculate")));
         return form;
+    }
+
+    // クリックの間に出たメッセージボックスの本文を読んで閉じる（出なければ null）
+    private static string ClickReadingBox(Control target)
+    {
+        string shown = null;
+        var timer = new System.Windows.Forms.Timer { Interval = 200 };
+        timer.Tick += (s, e) =>
+        {
+            Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !(f is Form1));
+            if (box == null) return;
+            // Mono の MessageBox はフォームで、本文を msgbox_text に持つ
+            shown = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+            box.Close();
+        };
+        timer.Start();
+        typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { EventArgs.Empty });
+        timer.Stop();
+        return shown;
     }
 
     [Fact]
@@ -57,20 +78,7 @@ public class Form1Tests
     {
         var form = new Form1();
         form.Show();
-        string shown = null;
-        var timer = new System.Windows.Forms.Timer { Interval = 200 };
-        timer.Tick += (s, e) =>
-        {
-            Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !(f is Form1));
-            if (box == null) return;
-            timer.Stop();
-            // Mono の MessageBox はフォームで、本文を msgbox_text に持つ
-            shown = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-            box.Close();
-        };
-        timer.Start();
-        typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
-            .Invoke(Find<Label>(form, "label8"), new object[] { EventArgs.Empty });
+        string shown = ClickReadingBox(Find<Label>(form, "label8"));
         form.Close();
         Assert.Equal("わからなければ60%を適用してください", shown);
     }
@@ -105,5 +113,37 @@ public class Form1Tests
         string report = Find<Label>(form, "lblResult").Text;
         form.Close();
         Assert.Contains("基礎中性化速度：4.601 mm/√年", report);
+    }
+
+    [Fact]
+    public void ExportReport_WritesFullSheetAndKeepsRunning()
+    {
+        Form1 form = Calculate("40", "0", "60", "0.5", leaking: true);
+        string report = Find<Label>(form, "lblResult").Text;
+        TextWriter stdout = Console.Out;
+        var sheet = new StringWriter();
+        Console.SetOut(sheet);
+        try
+        {
+            Assert.Null(ClickReadingBox(Find<Button>(form, "btnExportExcel")));
+        }
+        finally
+        {
+            Console.SetOut(stdout);
+            form.Close();
+        }
+        string text = sheet.ToString();
+
+        Assert.StartsWith("寿命推定計算書", text);
+        Assert.Contains("コンクリート構造物 寿命推定計算書", text);
+        foreach (string chapter in new[] { "第1章：設計・現況基本パラメータ", "第2章：寿命推定計算過程", "第3章：耐力評価（鉄筋断面保持率）", "第4章：総合判定" })
+            Assert.Contains(chapter, text);
+        Assert.Contains("= 4.601 mm/√年", text);
+        Assert.Contains("C0 = 9.00 kg/m3", text);
+        Assert.Contains("補正後の塩害寿命　： 築 11.9 年", text);
+        Assert.Contains("1.2kg/m3 に達する時期：築 17.8 年", text);
+        Assert.Contains("最終余寿命 = 11.9 年", text);
+        Assert.Contains("推定腐食速度　： 1.125 mm/年", text);
+        Assert.Contains(report.Replace("\n", " "), text);
     }
 }

@@ -246,7 +246,7 @@ namespace 簡易RC寿命判定
         private void ExportToExcelFullReport()
         {
             // Late binding through dynamic needs no interop assembly reference.
-            dynamic excel = Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+            dynamic excel = Microsoft.VisualBasic.Interaction.CreateObject("Excel.Application");
             if (excel == null) return;
 
             // The workbook and sheet are created before the try, and the finally releases them
@@ -367,9 +367,9 @@ namespace 簡易RC寿命判定
                 ws.Cells[row++, 1] = "   [式] D = 10^(3.5 * W/C - 2.8)";
                 ws.Cells[row++, 1] = $"   [計算] D = {d:F3} cm2/年";
                 ws.Cells[row++, 1] = "3. 塩害による理論上の寿命（加速なし）";
-                // Divides the accelerated start year by totalCorrosionF for the "加速なし" line.
-                // Effective cover is still applied.
-                ws.Cells[row++, 1] = $"   [結果] 鉄筋位置濃度が 1.2kg/m3 に達する時期：築 {saltResistAdjusted / totalCorrosionF:F1} 年";
+                // The start year goes as 1/D, so multiplying the accelerated year by totalCorrosionF
+                // gives the "加速なし" line. Effective cover is still applied.
+                ws.Cells[row++, 1] = $"   [結果] 鉄筋位置濃度が 1.2kg/m3 に達する時期：築 {saltResistAdjusted * totalCorrosionF:F1} 年";
                 row++;
 
                 // 第3節
@@ -428,7 +428,7 @@ namespace 簡易RC寿命判定
                 excel.Visible = true;
             }
             catch (Exception ex) { MessageBox.Show("Excel出力エラー: " + ex.Message); }
-            finally { if (ws != null) Marshal.ReleaseComObject(ws); if (wb != null) Marshal.ReleaseComObject(wb); if (excel != null) Marshal.ReleaseComObject(excel); }
+            finally { if (ws != null && Marshal.IsComObject(ws)) Marshal.ReleaseComObject(ws); if (wb != null && Marshal.IsComObject(wb)) Marshal.ReleaseComObject(wb); if (excel != null && Marshal.IsComObject(excel)) Marshal.ReleaseComObject(excel); }
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 // System.Windows.Forms.DataVisualization の Chart の代用品です。
 // Mono の同アセンブリは BeginInit で NotImplementedException を投げるため、Windows 以外ではこれを使います。
 // Form1 が使うメンバーだけを持ち、各系列を線または点で素朴に描きます。
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
@@ -78,7 +79,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         }
 
         // 軸の Minimum/Maximum が設定されていればそれを、なければデータの範囲をとる
-        private static double[] Range(Axis axis, System.Collections.Generic.IEnumerable<double> values)
+        private static double[] Range(Axis axis, IEnumerable<double> values)
         {
             double[] v = values.DefaultIfEmpty(0).ToArray();
             double min = double.IsNaN(axis.Minimum) ? v.Min() : axis.Minimum;

@@ -246,19 +246,20 @@ namespace 簡易RC寿命判定
         private void ExportToExcelFullReport()
         {
             // Late binding through dynamic needs no interop assembly reference.
-            dynamic excel = Microsoft.VisualBasic.Interaction.CreateObject("Excel.Application");
-            if (excel == null) return;
-
-            // The workbook and sheet are created before the try, and the finally releases them
-            // with the application object.
-            dynamic wb = excel.Workbooks.Add();
-            dynamic ws = (dynamic)wb.Sheets[1];
-            ws.Name = "寿命推定計算書";
+            dynamic excel = null, wb = null, ws = null;
 
             // Every value is recomputed from the current text boxes, not taken from the last
             // on-screen calculation.
             try
             {
+                // The application, workbook and sheet are created inside the try, so a failure
+                // is shown by the catch, and the finally releases whatever was created.
+                excel = Microsoft.VisualBasic.Interaction.CreateObject("Excel.Application");
+                if (excel == null) return;
+                wb = excel.Workbooks.Add();
+                ws = (dynamic)wb.Sheets[1];
+                ws.Name = "寿命推定計算書";
+
                 // --- A. 入力値の取得 ---
                 double wcValue = double.TryParse(txtWC.Text, out double wc) ? wc : 60.0;
                 double distValue = double.TryParse(txtDistance.Text, out double dist) ? dist : 5.0;

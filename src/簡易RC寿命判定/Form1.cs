@@ -161,7 +161,7 @@ namespace 簡易RC寿命判定
             catch (Exception ex) { MessageBox.Show("計算エラー: " + ex.Message); }
         }
 
-        private void UpdateDegradationChart(double startYear, double asrFactor, double inspectionFactor, double elapsed, double rebarDia)
+        private void UpdateDegradationChart(double startYear, double totalCorrosionFactor, double inspectionFactor, double elapsed, double rebarDia)
         {
             // Clearing removes the designer's Series1 and the previous run's series, so repeated
             // presses don't stack lines.
@@ -203,7 +203,7 @@ namespace 簡易RC寿命判定
             {
                 InitialDiameter = rebarDia,
                 // kr = 0.5(平均的な腐食速度)
-                CorrosionRate = 0.5 * asrFactor * inspectionFactor
+                CorrosionRate = 0.5 * totalCorrosionFactor * inspectionFactor
             };
 
             // This plots 101 points, years 0 to 100 inclusive. The limit line is a flat 85 at
@@ -257,7 +257,7 @@ namespace 簡易RC寿命判定
                 excel = Microsoft.VisualBasic.Interaction.CreateObject("Excel.Application");
                 if (excel == null) return;
                 wb = excel.Workbooks.Add();
-                ws = (dynamic)wb.Sheets[1];
+                ws = wb.Sheets[1];
                 ws.Name = "寿命推定計算書";
 
                 // --- A. 入力値の取得 ---
